@@ -20,5 +20,11 @@ namespace Imprimir.Tests
             Bitmap pagina = (Bitmap)paginas[0].Image;
             Assert.Equal(Color.Black.ToArgb(), pagina.GetPixel(100, 95).ToArgb());
         }
+
+        [Fact]
+        public void ImpressoraPadraoVemDoWmi()
+        {
+            Assert.Equal("Termica", ThermalPrinting.GetDefaultPrinterName());
+        }
     }
 }

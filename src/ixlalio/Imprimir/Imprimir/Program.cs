@@ -15,6 +15,7 @@ namespace Imprimir
             PrintDialog printDialog1 = new PrintDialog();
 
             printThermalDoc.DocumentName = ""; // Define um nome para o documento
+            printThermalDoc.PrinterSettings.PrinterName = ThermalPrinting.GetDefaultPrinterName(); // Abre o diálogo na impressora padrão
             printDialog1.Document = printThermalDoc;
 
 			
